@@ -97,9 +97,8 @@ namespace Tests
 			var shapes = new [] { ScatterChart.ScatterShape.Square, ScatterChart.ScatterShape.Circle, ScatterChart.ScatterShape.Triangle, ScatterChart.ScatterShape.Cross };
 			var renderers = shapes.Select (handler.GetShapeRenderer).ToList ();
 			Assert.Same (renderers [0], handler.GetShapeRenderer (ScatterChart.ScatterShape.Square));
-			Assert.Equal (4, renderers.Select (r => r.Handle).Distinct ().Count ());
+			Assert.Equal (new [] { "Square", "Circle", "Triangle", "Cross" }.Select (n => "com.github.mikephil.charting.renderer.scatter." + n + "ShapeRenderer"), renderers.Select (r => r.ToString ()));
 			Assert.Equal ("SQUARE", shapes [0].ToString ());
-			Assert.StartsWith ("com.github.mikephil.charting.renderer.scatter.CrossShapeRenderer", renderers [3].ToString ());
 			Assert.Null (handler.GetShapeRenderer (null));
 		}
 
