@@ -65,8 +65,8 @@ namespace MikePhil.Charting.Util
                 // type rather than the cached constructor ID.
                 if (GetType() != typeof(ShapeRendererHandler))
                 {
-                    SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V", new JValue[0]), JniHandleOwnership.TransferLocalRef);
-                    JNIEnv.FinishCreateInstance(Handle, "()V", new JValue[0]);
+                    SetHandle(JNIEnv.StartCreateInstance(GetType(), "()V"), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance(Handle, "()V");
                     return;
                 }
 
@@ -74,7 +74,7 @@ namespace MikePhil.Charting.Util
                 // kept in a static.
                 if (id_ctor == IntPtr.Zero)
                     id_ctor = JNIEnv.GetMethodID(class_ref, "<init>", "()V");
-                SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor, new JValue[0]), JniHandleOwnership.TransferLocalRef);
+                SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor);
             }
             finally
