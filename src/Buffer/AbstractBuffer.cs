@@ -24,6 +24,6 @@ namespace MikePhil.Charting.Buffer
 		{
 		}
 
-		public abstract void Feed (global::Java.Lang.Object p0);
+		public abstract void Feed (global::Java.Lang.Object data);
 	}
 }

@@ -153,9 +153,9 @@ namespace MikePhil.Charting.Buffer
         /// Override of the base-class feed; an argument that is not an IScatterDataSet becomes null
         /// through the as cast rather than throwing.
         /// </summary>
-        public override void Feed(Java.Lang.Object p0)
+        public override void Feed(Java.Lang.Object data)
         {
-            Feed(p0 as global::MikePhil.Charting.Interfaces.Datasets.IScatterDataSet);
+            Feed(data as global::MikePhil.Charting.Interfaces.Datasets.IScatterDataSet);
         }
 
         static IntPtr id_feed_Lcom_github_mikephil_charting_interfaces_datasets_IScatterDataSet_;

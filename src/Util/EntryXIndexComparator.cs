@@ -55,10 +55,10 @@ namespace MikePhil.Charting.Util
 			return JNIEnv.CallIntMethod (Handle, id_compare_Lcom_github_mikephil_charting_data_Entry_Lcom_github_mikephil_charting_data_Entry_, __args);
 		}
 
-		public int Compare (Java.Lang.Object p0, Java.Lang.Object p1)
+		public int Compare (Java.Lang.Object entry1, Java.Lang.Object entry2)
 		{
 			// An argument that is not an Entry becomes null before the typed comparison.
-			return Compare (p0 as global::MikePhil.Charting.Data.Entry, p1 as global::MikePhil.Charting.Data.Entry);
+			return Compare (entry1 as global::MikePhil.Charting.Data.Entry, entry2 as global::MikePhil.Charting.Data.Entry);
 		}
 	}
 }
